@@ -651,6 +651,48 @@ namespace MlSampleWindowCS_IVR
     }
 
     [Serializable]
+    public class RecordConversationStep : BaseStep
+    {
+        public RecordConversationStep()
+        {
+        }
+
+        public override void Play(SIPPhoneForm.LineInfo info)
+        {
+            if (info == null)
+                return;
+
+            string fileName = string.Format("{0} - {1:yyyy-MM-dd HH-mm-ss}.wav", info.m_connAddr, DateTime.Now);
+
+            info.m_AbtoPhone.SetCurrentLine(info.m_id);
+            info.m_AbtoPhone.StartRecording(fileName);
+        }
+
+        public RecordConversationStep(SerializationInfo info, StreamingContext ctxt)
+            : base(info, ctxt)
+        {
+        }
+
+        public override BaseStep DeepCopy()
+        {
+            return new RecordConversationStep();
+        }
+
+        public override string ToString()
+        {
+            return "Record Conversation Step";
+        }
+
+        public override StepView View
+        {
+            get
+            {
+                return new RecordConversationStepView();
+            }
+        }
+    }
+
+    [Serializable]
     public class BaseAction : ISerializable
     {
         public BaseAction()

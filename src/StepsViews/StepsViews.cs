@@ -61,9 +61,7 @@ namespace MlSampleWindowCS_IVR.StepsViews
 			dlg.Filter = "Wav files|*.wav";
 			if (dlg.ShowDialog() != DialogResult.OK)
 				return;
-			// Only the bare file name is kept, not its folder, so Result returns a name like
-			// "greeting.wav" and the caller must resolve it against its own prompt location.
-			textBox1.Text = Path.GetFileName(dlg.FileName);
+			textBox1.Text = dlg.FileName;
 		}
 		#endregion
 
