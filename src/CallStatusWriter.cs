@@ -35,7 +35,7 @@ namespace MlSampleWindowCS_IVR
             {
                 sw.WriteLine(line);
             }
-            // Rows stay in m_list after saving, so a second Save appends them again.
+            m_list.Clear();
             sw.Close();
         }
     }

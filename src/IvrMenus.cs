@@ -245,7 +245,7 @@ namespace MlSampleWindowCS_IVR
             copy.m_LnInfo = this.m_LnInfo;
 
             copy.m_TimerRepeat = new Timer();
-            copy.m_TimerRepeat.Tick += TimerRepeat_Tick;
+            copy.m_TimerRepeat.Tick += copy.TimerRepeat_Tick;
 
             return copy;
         }        

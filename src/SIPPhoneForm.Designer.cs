@@ -33,6 +33,9 @@ namespace MlSampleWindowCS_IVR
                this.buttonAdd = new global::System.Windows.Forms.Button();
                this.buttonEdit = new global::System.Windows.Forms.Button();
                this.buttonRemove = new global::System.Windows.Forms.Button();
+               this.labelNumber = new global::System.Windows.Forms.Label();
+               this.textBoxNumber = new global::System.Windows.Forms.TextBox();
+               this.buttonCall = new global::System.Windows.Forms.Button();
                this.groupBoxMenus.SuspendLayout();
                this.SuspendLayout();
                // 
@@ -87,12 +90,41 @@ namespace MlSampleWindowCS_IVR
                this.buttonRemove.UseVisualStyleBackColor = true;
                this.buttonRemove.Click += new global::System.EventHandler(this.buttonRemove_Click);
                // 
+               // labelNumber
+               // 
+               this.labelNumber.AutoSize = true;
+               this.labelNumber.Location = new global::System.Drawing.Point(12, 216);
+               this.labelNumber.Name = "labelNumber";
+               this.labelNumber.Size = new global::System.Drawing.Size(47, 13);
+               this.labelNumber.TabIndex = 1;
+               this.labelNumber.Text = "Number:";
+               // 
+               // textBoxNumber
+               // 
+               this.textBoxNumber.Location = new global::System.Drawing.Point(65, 213);
+               this.textBoxNumber.Name = "textBoxNumber";
+               this.textBoxNumber.Size = new global::System.Drawing.Size(166, 20);
+               this.textBoxNumber.TabIndex = 2;
+               // 
+               // buttonCall
+               // 
+               this.buttonCall.Location = new global::System.Drawing.Point(237, 211);
+               this.buttonCall.Name = "buttonCall";
+               this.buttonCall.Size = new global::System.Drawing.Size(70, 23);
+               this.buttonCall.TabIndex = 3;
+               this.buttonCall.Text = "Call";
+               this.buttonCall.UseVisualStyleBackColor = true;
+               this.buttonCall.Click += new global::System.EventHandler(this.buttonCall_Click);
+               // 
                // SIPPhoneForm
                // 
                this.AutoScaleDimensions = new global::System.Drawing.SizeF(6F, 13F);
                this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
-               this.ClientSize = new global::System.Drawing.Size(322, 210);
+               this.ClientSize = new global::System.Drawing.Size(322, 242);
                this.Controls.Add(this.groupBoxMenus);
+               this.Controls.Add(this.labelNumber);
+               this.Controls.Add(this.textBoxNumber);
+               this.Controls.Add(this.buttonCall);
                this.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedSingle;
                this.MaximizeBox = false;
                this.Name = "SIPPhoneForm";
@@ -102,6 +134,7 @@ namespace MlSampleWindowCS_IVR
                this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.SIPPhoneForm_FormClosing);
                this.groupBoxMenus.ResumeLayout(false);
                this.ResumeLayout(false);
+               this.PerformLayout();
 
           }
 
@@ -112,6 +145,9 @@ namespace MlSampleWindowCS_IVR
           private System.Windows.Forms.Button buttonAdd;
           private System.Windows.Forms.Button buttonEdit;
           private System.Windows.Forms.Button buttonRemove;
+          private System.Windows.Forms.Label labelNumber;
+          private System.Windows.Forms.TextBox textBoxNumber;
+          private System.Windows.Forms.Button buttonCall;
 
           /// <summary>
           /// All voice menus, kept in VoiceMenus.ivr.
@@ -121,5 +157,17 @@ namespace MlSampleWindowCS_IVR
           /// Container identifiers of the menus in listBoxMenus, by index.
           /// </summary>
           private System.Collections.Generic.List<int> m_MenuIDs = new System.Collections.Generic.List<int>();
+          /// <summary>
+          /// The phone that answers and places the calls.
+          /// </summary>
+          private SipPhoneLib.SipPhone m_Phone;
+          /// <summary>
+          /// The calls in progress, by line.
+          /// </summary>
+          private System.Collections.Generic.Dictionary<int, LineInfo> m_Lines = new System.Collections.Generic.Dictionary<int, LineInfo>();
+          /// <summary>
+          /// Calls ended since the start, written to callsLog.csv on closing.
+          /// </summary>
+          private CallStatusWriter m_CallStatusWriter = new CallStatusWriter();
      }
 }

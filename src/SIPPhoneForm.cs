@@ -29,6 +29,15 @@ namespace MlSampleWindowCS_IVR
 
           private void SIPPhoneForm_Load(object sender, System.EventArgs e)
           {
+               // Created once the window has its handle, so that the phone can raise its events on
+               // this thread.
+               m_Phone = new SipPhoneLib.SipPhone(this);
+               m_Phone.IncomingCall += Phone_IncomingCall;
+               m_Phone.CallEstablished += Phone_CallEstablished;
+               m_Phone.PlayFinished += Phone_PlayFinished;
+               m_Phone.ToneReceived += Phone_ToneReceived;
+               m_Phone.CallCleared += Phone_CallCleared;
+
                m_MenuContainer.Load();
                FillMenuList();
                string missingFiles = m_MenuContainer.CheckAudioFiles();
@@ -40,6 +49,7 @@ namespace MlSampleWindowCS_IVR
           {
                if (!m_MenuContainer.Store())
                     System.Windows.Forms.MessageBox.Show("Voice menus could not be stored");
+               m_CallStatusWriter.Save();
           }
 
           /// <summary>
@@ -90,6 +100,66 @@ namespace MlSampleWindowCS_IVR
                     return;
                m_MenuContainer.Remove(m_MenuIDs[listBoxMenus.SelectedIndex]);
                FillMenuList();
+          }
+
+          private void buttonCall_Click(object sender, System.EventArgs e)
+          {
+               if (textBoxNumber.Text != "")
+                    m_Phone.StartCall(textBoxNumber.Text);
+          }
+
+          private void Phone_IncomingCall(int lineId, string number)
+          {
+               m_Phone.SetCurrentLine(lineId);
+               m_Phone.AnswerCall();
+          }
+
+          /// <summary>
+          /// The default menu is copied for the call, as GoToMenuAction copies its menu, and played.
+          /// </summary>
+          private void Phone_CallEstablished(int lineId, string number, bool calling)
+          {
+               LineInfo info = new LineInfo();
+               info.m_id = lineId;
+               info.m_connAddr = number;
+               info.m_bCalling = calling;
+               info.m_callStartTime = System.DateTime.Now;
+               info.m_AbtoPhone = m_Phone;
+               m_Lines[lineId] = info;
+
+               VoiceMenu menu = m_MenuContainer.DefaultMenu;
+               if (menu == null)
+                    return;
+               info.m_voiceMenu = menu.DeepCopy();
+               info.m_voiceMenu.m_LnInfo = info;
+               info.m_voiceMenu.Play();
+          }
+
+          private void Phone_PlayFinished(int lineId)
+          {
+               LineInfo info;
+               if (m_Lines.TryGetValue(lineId, out info) && info.m_voiceMenu != null)
+                    info.m_voiceMenu.OnPlayFinished(lineId);
+          }
+
+          private void Phone_ToneReceived(int tone, int connectionID, int lineId)
+          {
+               LineInfo info;
+               if (!m_Lines.TryGetValue(lineId, out info))
+                    return;
+               info.m_dtmfStr += (char)tone;
+               if (info.m_voiceMenu != null)
+                    info.m_voiceMenu.OnToneReceived(tone, connectionID);
+          }
+
+          private void Phone_CallCleared(int lineId)
+          {
+               LineInfo info;
+               if (!m_Lines.TryGetValue(lineId, out info))
+                    return;
+               m_Lines.Remove(lineId);
+               info.m_callDurationTime = System.DateTime.Now - info.m_callStartTime;
+               m_CallStatusWriter.Add(info);
           }
      }
 }

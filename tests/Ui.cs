@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -15,6 +16,9 @@ namespace MlSampleWindowCS_IVR.Tests
     public class Ui : IDisposable
     {
         protected SIPPhoneForm m_Form;
+        // What the program and the phone stand-in say on standard output.
+        protected StringWriter m_Output = new StringWriter();
+        TextWriter m_ConsoleOut = Console.Out;
 
         static Ui()
         {
@@ -27,12 +31,19 @@ namespace MlSampleWindowCS_IVR.Tests
             string folder = Path.Combine(Path.GetTempPath(), "ivr-test-" + Guid.NewGuid());
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
+            Console.SetOut(m_Output);
         }
 
         public void Dispose()
         {
-            if (m_Form != null && !m_Form.IsDisposed)
-                m_Form.Dispose();
+            Console.SetOut(m_ConsoleOut);
+            if (m_Form == null)
+                return;
+            // Calls left up would go on playing their menus into the next test.
+            SipPhoneLib.SipPhone phone = Get<SipPhoneLib.SipPhone>(m_Form, "m_Phone");
+            foreach (int line in Get<System.Collections.IDictionary>(m_Form, "m_Lines").Keys.Cast<int>().ToArray())
+                phone.CallerHangsUp(line);
+            m_Form.Dispose();
         }
 
         protected SIPPhoneForm Start()
