@@ -102,7 +102,10 @@ namespace SipPhoneLib
 
         public void CallerHangsUp(int lineId)
         {
-            if (m_calls.Remove(lineId) && CallCleared != null)
+            if (!m_calls.Remove(lineId))
+                return;
+            Console.WriteLine("line {0}: the caller hung up", lineId);
+            if (CallCleared != null)
                 CallCleared(lineId);
         }
         #endregion
