@@ -567,6 +567,8 @@ namespace MlSampleWindowCS_IVR
         public SayTextStep(string text)
         {
             m_fileName = string.Format("{0} - {1}.wav", ToString(), text);
+            foreach (char c in Path.GetInvalidFileNameChars())
+                m_fileName = m_fileName.Replace(c, '_');
             m_text = text;
             GenerateFile();
         }

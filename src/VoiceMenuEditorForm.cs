@@ -334,6 +334,8 @@ namespace MlSampleWindowCS_IVR
                
                steps.RemoveAt(index);
                steps.Insert(index + move, value);
+               for (int i = 0; i < steps.Count; ++i)
+                    listBoxSteps.Items[i] = string.Format("Step {0} - {1} - '{2}'", i, steps[i].ToString(), steps[i].Value);
 
                // Keeps the moved step selected, which also updates the Up and Down buttons.
                listBoxSteps.SelectedIndex = index + move;
@@ -347,6 +349,8 @@ namespace MlSampleWindowCS_IVR
 
                m_Menu.m_Steps.RemoveAt(selectedIndex);
                listBoxSteps.Items.RemoveAt(selectedIndex);
+               for (int i = 0; i < m_Menu.m_Steps.Count; ++i)
+                    listBoxSteps.Items[i] = string.Format("Step {0} - {1} - '{2}'", i, m_Menu.m_Steps[i].ToString(), m_Menu.m_Steps[i].Value);
                // Selects the step that moved into the freed slot, or the previous step if the last
                // one was removed. Removing the only step gives -1, which disables Del, Up and
                // Down.

@@ -39,14 +39,18 @@ namespace MlSampleWindowCS_IVR.Tests
                 AddStep(editor, 0, Path.GetFullPath("hello.wav"));
                 AddStep(editor, 1, 4m);
                 AddStep(editor, 2, "Welcome");
+                AddStep(editor, 2, "Sales/support?");
             });
 
             Phone.Ring("100");
 
-            WaitFor(() => Playing().Length == 3);
+            WaitFor(() => Playing().Length == 4);
             Assert.Equal(new[] { "line 1 plays " + Path.GetFullPath("hello.wav"), "line 1 plays temp/4.wav",
-                                 "line 1 plays temp/Say Text Step - Welcome.wav" }, Playing());
+                                 "line 1 plays temp/Say Text Step - Welcome.wav",
+                                 "line 1 plays temp/Say Text Step - Sales_support?.wav" }, Playing());
             Assert.True(new FileInfo("temp/Say Text Step - Welcome.wav").Length > 1000);
+            // A character that no file name may hold is written as '_'.
+            Assert.True(new FileInfo("temp/Say Text Step - Sales_support?.wav").Length > 1000);
         }
 
         [Fact]

@@ -57,11 +57,13 @@ namespace MlSampleWindowCS_IVR.StepsViews
 		#region Button event handlers
 		private void button1_Click(Object sender, EventArgs e)
 		{
-			OpenFileDialog dlg = new OpenFileDialog();
-			dlg.Filter = "Wav files|*.wav";
-			if (dlg.ShowDialog() != DialogResult.OK)
-				return;
-			textBox1.Text = dlg.FileName;
+			using (OpenFileDialog dlg = new OpenFileDialog())
+			{
+				dlg.Filter = "Wav files|*.wav";
+				if (dlg.ShowDialog() != DialogResult.OK)
+					return;
+				textBox1.Text = dlg.FileName;
+			}
 		}
 		#endregion
 
