@@ -496,15 +496,15 @@ namespace MlSampleWindowCS_IVR
                 return;
 
 
-            SpeechLib.SpVoice m_voice = new SpeechLib.SpVoiceClass();
-            SpeechLib.SpFileStream m_ostm = new SpeechLib.SpFileStreamClass();
+            SpeechLib.SpVoice voice = new SpeechLib.SpVoiceClass();
+            SpeechLib.SpFileStream stream = new SpeechLib.SpFileStreamClass();
 
-            m_ostm.Format.Type = SpeechLib.SpeechAudioFormatType.SAFT44kHz16BitMono;
-            m_ostm.Open(fileName, SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
+            stream.Format.Type = SpeechLib.SpeechAudioFormatType.SAFT44kHz16BitMono;
+            stream.Open(fileName, SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
 
-            m_voice.AudioOutputStream = m_ostm;
-            m_voice.Speak(m_digit.ToString(), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
-            m_ostm.Close();
+            voice.AudioOutputStream = stream;
+            voice.Speak(m_digit.ToString(), SpeechLib.SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
+            stream.Close();
         }
 
         public override void Play(SIPPhoneForm.LineInfo info)
@@ -588,15 +588,15 @@ namespace MlSampleWindowCS_IVR
             if (m_text.Length == 0)
                 return;
 
-            SpeechLib.SpVoice m_voice = new SpeechLib.SpVoiceClass();
-            SpeechLib.SpFileStream m_ostm = new SpeechLib.SpFileStreamClass();
+            SpeechLib.SpVoice voice = new SpeechLib.SpVoiceClass();
+            SpeechLib.SpFileStream stream = new SpeechLib.SpFileStreamClass();
 
-            m_ostm.Format.Type = SpeechLib.SpeechAudioFormatType.SAFT44kHz16BitMono;
-            m_ostm.Open(fileName, SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
+            stream.Format.Type = SpeechLib.SpeechAudioFormatType.SAFT44kHz16BitMono;
+            stream.Open(fileName, SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
 
-            m_voice.AudioOutputStream = m_ostm;
-            m_voice.Speak(m_text, SpeechLib.SpeechVoiceSpeakFlags.SVSFDefault);
-            m_ostm.Close();
+            voice.AudioOutputStream = stream;
+            voice.Speak(m_text, SpeechLib.SpeechVoiceSpeakFlags.SVSFDefault);
+            stream.Close();
         }
 
         public override void Play(SIPPhoneForm.LineInfo info)
